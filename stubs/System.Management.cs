@@ -15,13 +15,10 @@ namespace System.Management
 
     public class ManagementObject
     {
-        public object this[string propertyName]
-        {
-            get
-            {
-                var file = Path.Combine(Environment.GetEnvironmentVariable("DMI_ID_DIR") ?? "/sys/class/dmi/id", "product_sku");
-                return File.Exists(file) ? File.ReadAllText(file).Trim() : null;
-            }
-        }
+        static readonly string file = Path.Combine(Environment.GetEnvironmentVariable("DMI_ID_DIR") ?? "/sys/class/dmi/id", "product_sku");
+
+        readonly string systemSKUNumber = File.Exists(file) ? File.ReadAllText(file).Trim() : null;
+
+        public object this[string propertyName] => systemSKUNumber;
     }
 }
